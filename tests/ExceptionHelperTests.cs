@@ -5,6 +5,7 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging.Tests
     using System.Text.RegularExpressions;
     using System.Threading;
     using Xunit;
+    using Zentevik.EvvaVex.Private.Base.Utilities.DataAccess;
     using Zentevik.EvvaVex.Public.Exceptions;
 
     /// <summary>
@@ -97,10 +98,20 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging.Tests
         }
 
         [Fact]
-        public void IOExceptionMessageIsHidden()
+        public void IOExceptionMessageIsHiddenUnlessPatientInfoMayBeLogged()
         {
-            string message = ExceptionHelper.GetMessageFromException(new IOException("/home/patient/scan.dcm"));
-            Assert.Equal("Exception Details: [System.IO.IOException]: " + ExceptionHelper.AnonymizedExceptionMessage, message);
+            Exception io = new IOException("/home/patient/scan.dcm");
+            Assert.Equal("Exception Details: [System.IO.IOException]: " + ExceptionHelper.AnonymizedExceptionMessage, ExceptionHelper.GetMessageFromException(io));
+
+            PatientAnonymization.LogPatientInfo = true;
+            try
+            {
+                Assert.Equal("Exception Details: [System.IO.IOException]: /home/patient/scan.dcm", ExceptionHelper.GetMessageFromException(io));
+            }
+            finally
+            {
+                PatientAnonymization.LogPatientInfo = false;
+            }
         }
 
         [Fact]
