@@ -207,6 +207,7 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
 
                 addedInformation.Append("ProcessId: ");
                 addedInformation.AppendLine(currentProcess.Id.ToString());
+                currentProcess.Dispose();
 
                 if (!string.IsNullOrEmpty(threadName))
                 {

@@ -167,8 +167,8 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
                 || theException is FileNotFoundException
                 || theException is InvalidOperationException
                 || theException is System.Collections.Generic.KeyNotFoundException
-                || theException.GetType().Name == "InvalidCallException"
-                || theException.GetType().Name == "AssertException";
+                || theException?.GetType().Name == "InvalidCallException"
+                || theException?.GetType().Name == "AssertException";
         }
         #endregion
 

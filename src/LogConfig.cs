@@ -286,6 +286,7 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
         /// <param name="contextInfo">context info, can be null</param>
         /// <param name="additionalInfo">additional info, can be null. should contain (some) value and data length</param>
         /// <param name="binaryData">binary data, can be null</param>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void store(int originatorID,
             int eventID,
             LogType logType,

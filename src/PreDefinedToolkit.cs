@@ -100,10 +100,13 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
 
     private static void InternalLog(string originatorID, string eventID, DateTime timestamp, string[] descriptionParams, string[] resolutionParams, string[] addInfoParams)
     {
-      // A failed resolver creation returns null here, so the lookup below would throw
-      // NullReferenceException.
+      // A failed resolver creation returns null here; it is already traced, and nothing is written.
       IPredefinedMessageResolver resolver = GetResolverInstance();	
 		  string AdditionalInfo = null;
+      if (resolver == null)
+      {
+        return;
+      }
 
 		  IEvent resolved = resolver.GetResolvedEvent(originatorID, eventID);
       // An unknown originator/event pair is traced and dropped, and nothing is written.

@@ -80,6 +80,7 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging.Tests
             Assert.True(ExceptionHelper.ExceptionNeedsLog(new ApplicationException("wrapper", new NullReferenceException())));
             Assert.True(ExceptionHelper.ExceptionNeedsLog(new InvalidOperationException("outer", new ApplicationException("inner"))));
             Assert.False(ExceptionHelper.ExceptionNeedsLog(null));
+            Assert.False(ExceptionHelper.ThisExceptionNeedsLog(null));
         }
 
         [Fact]

@@ -1,6 +1,9 @@
 namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging.Tests
 {
+    using System;
+    using System.IO;
     using System.Linq;
+    using System.Reflection;
     using Xunit;
     using Zentevik.EvvaVex.Public.Interfaces.Log.Service;
 
@@ -33,6 +36,29 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging.Tests
             string[] f = LogFile.WaitForRecord(listed);
             Assert.Equal(new[] { "1200", "102", "Service", "Technical", Severity.Warning.ToString() }, f.Skip(1).Take(5));
             Assert.DoesNotContain(LogFile.Lines(), line => line.Contains(unlisted));
+        }
+
+        [Fact]
+        public void FailedResolverCreationStoresNothingAndRecoversOnTheNextCall()
+        {
+            string unresolved = LogFile.Unique("unresolved");
+            string resolved = LogFile.Unique("resolved");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PredefinedMessages.txt");
+            string listed = File.ReadAllText(file);
+            typeof(PreDefinedToolkit).GetField("preDefResolver", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            try
+            {
+                File.WriteAllText(file, "Scheduler 200 NoSuchLogType Success Info");
+                PreDefinedToolkit.Log("Scheduler", "200", null, null, new[] { unresolved });
+            }
+            finally
+            {
+                File.WriteAllText(file, listed);
+            }
+
+            PreDefinedToolkit.Log("Scheduler", "200", null, null, new[] { resolved });
+            LogFile.WaitForRecord(resolved);
+            Assert.DoesNotContain(LogFile.Lines(), line => line.Contains(unresolved));
         }
     }
 }
