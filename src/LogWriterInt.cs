@@ -23,12 +23,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             /// </summary>
             public static void DebugLow(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.DebugLow, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.DebugLow, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, null, null, null);
             }
 
             public static void DebugLow(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.DebugLow, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.DebugLow, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void DebugLow(int originatorID, int eventID, EventType eventType, string descriptionText)
@@ -50,12 +50,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             /// </summary>
             public static void DebugHigh(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.DebugHigh, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.DebugHigh, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, null, null, null);
             }
 
             public static void DebugHigh(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.DebugHigh, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.DebugHigh, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void DebugHigh(int originatorID, int eventID, EventType eventType, string descriptionText)
@@ -77,12 +77,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             /// </summary>
             public static void Info(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.Info, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.Info, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, null, null, null);
             }
 
             public static void Info(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.Info, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.ExecSummary, eventType, Severity.Info, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Info(int originatorID, int eventID, EventType eventType, string descriptionText)
@@ -105,12 +105,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             #region Standard.
             public static void Info(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Info, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Info, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, null, null, null);
             }
 
             public static void Info(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Info, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Info, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Info(int originatorID, int eventID, EventType eventType, string descriptionText)
@@ -127,19 +127,19 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             #region Standard.Warning.
             public static void Warning(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Warning, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Warning, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, null, null, null);
             }
 
             public static void Warning(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, Exception exp)
             {
                 if (exp != null) eventType = EventType.Technical;
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Warning, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), exp, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Warning, new LogValue(descriptionID, descriptionParams), new LogValue(-1), exp, null, null, null);
             }
 
             public static void Warning(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, Exception exp, string contextInfo, string additionalInfo, byte[] binaryData)
             {
                 if (exp != null) eventType = EventType.Technical;
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Warning, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), exp, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Warning, new LogValue(descriptionID, descriptionParams), new LogValue(-1), exp, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Warning(int originatorID, int eventID, EventType eventType, string descriptionText)
@@ -173,19 +173,19 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             #region Standard.Error.
             public static void Error(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Error, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Error, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, null, null, null);
             }
 
             public static void Error(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, Exception exp)
             {
                 if (exp != null) eventType = EventType.Technical;
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Error, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), exp, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Error, new LogValue(descriptionID, descriptionParams), new LogValue(-1), exp, null, null, null);
             }
 
             public static void Error(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, Exception exp, string contextInfo, string additionalInfo, byte[] binaryData)
             {
                 if (exp != null) eventType = EventType.Technical;
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Error, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), exp, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Error, new LogValue(descriptionID, descriptionParams), new LogValue(-1), exp, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Error(int originatorID, int eventID, EventType eventType, string descriptionText)
@@ -219,19 +219,19 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             #region Standard.Fatal.
             public static void Fatal(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Fatal, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Fatal, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, null, null, null);
             }
 
             public static void Fatal(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, Exception exp)
             {
                 if (exp != null) eventType = EventType.Technical;
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Fatal, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), exp, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Fatal, new LogValue(descriptionID, descriptionParams), new LogValue(-1), exp, null, null, null);
             }
 
             public static void Fatal(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, Exception exp, string contextInfo, string additionalInfo, byte[] binaryData)
             {
                 if (exp != null) eventType = EventType.Technical;
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Fatal, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), exp, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Fatal, new LogValue(descriptionID, descriptionParams), new LogValue(-1), exp, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Fatal(int originatorID, int eventID, EventType eventType, string descriptionText)
@@ -265,19 +265,19 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             #region Standard.Hazard.
             public static void Hazard(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Hazard, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Hazard, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, null, null, null);
             }
 
             public static void Hazard(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, Exception exp)
             {
                 if (exp != null) eventType = EventType.Technical;
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Hazard, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), exp, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Hazard, new LogValue(descriptionID, descriptionParams), new LogValue(-1), exp, null, null, null);
             }
 
             public static void Hazard(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, Exception exp, string contextInfo, string additionalInfo, byte[] binaryData)
             {
                 if (exp != null) eventType = EventType.Technical;
-                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Hazard, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), exp, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.Standard, eventType, Severity.Hazard, new LogValue(descriptionID, descriptionParams), new LogValue(-1), exp, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Hazard(int originatorID, int eventID, EventType eventType, string descriptionText)
@@ -318,12 +318,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
 
             public static void Info(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Info, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Info, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, null, null, null);
             }
 
             public static void Info(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Info, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Info, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Info(int originatorID, int eventID, EventType eventType, string descriptionText, string resolution)
@@ -341,12 +341,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
 
             public static void Warning(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Warning, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Warning, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, null, null, null);
             }
 
             public static void Warning(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Warning, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Warning, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Warning(int originatorID, int eventID, EventType eventType, string descriptionText, string resolution)
@@ -364,12 +364,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
 
             public static void Error(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Error, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Error, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, null, null, null);
             }
 
             public static void Error(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Error, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Error, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Error(int originatorID, int eventID, EventType eventType, string descriptionText, string resolution)
@@ -387,12 +387,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
 
             public static void Fatal(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Fatal, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Fatal, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, null, null, null);
             }
 
             public static void Fatal(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Fatal, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Fatal, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Fatal(int originatorID, int eventID, EventType eventType, string descriptionText, string resolution)
@@ -410,12 +410,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
 
             public static void Hazard(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Hazard, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Hazard, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, null, null, null);
             }
 
             public static void Hazard(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, int resolutionID, string[] resolutionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Hazard, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(resolutionID, (object[])resolutionParams), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.ServiceStandard, eventType, Severity.Hazard, new LogValue(descriptionID, descriptionParams), new LogValue(resolutionID, resolutionParams), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Hazard(int originatorID, int eventID, EventType eventType, string descriptionText, string resolution)
@@ -438,12 +438,12 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
 
             public static void Info(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams)
             {
-                LogWriter.store(originatorID, eventID, LogType.Statistical, eventType, Severity.Info, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, null, null, null);
+                LogWriter.store(originatorID, eventID, LogType.Statistical, eventType, Severity.Info, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, null, null, null);
             }
 
             public static void Info(int originatorID, int eventID, EventType eventType, int descriptionID, string[] descriptionParams, string contextInfo, string additionalInfo, byte[] binaryData)
             {
-                LogWriter.store(originatorID, eventID, LogType.Statistical, eventType, Severity.Info, new LogValue(descriptionID, (object[])descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
+                LogWriter.store(originatorID, eventID, LogType.Statistical, eventType, Severity.Info, new LogValue(descriptionID, descriptionParams), new LogValue(-1), null, contextInfo, additionalInfo, binaryData);
             }
 
             public static void Info(int originatorID, int eventID, EventType eventType, string descriptionText)
