@@ -40,8 +40,7 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
         {
             // Only an exact match counts: a source set to a more detailed level reports false for
             // a less detailed one, so this is not a threshold check.
-            bool isOn = GetLogLevel(originatorID) == level;
-            return isOn;
+            return GetLogLevel(originatorID) == level;
         }
 
         /// <summary>

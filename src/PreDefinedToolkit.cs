@@ -35,9 +35,9 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
           IResolver resolver = (IResolver)Factory.Instance.CreateInstance("IResolver");
           preDefResolver = resolver.PreDefinedMessageResolver;
         }
-        catch (Exception ex1)
+        catch (Exception ex)
         {
-          Trace.TraceError("Predefinedtoolkit: IResolver creation failed : " + ex1.Message);
+          Trace.TraceError("Predefinedtoolkit: IResolver creation failed : " + ex.Message);
         }
       }
 
@@ -101,34 +101,34 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
     private static void InternalLog(string originatorID, string eventID, DateTime timestamp, string[] descriptionParams, string[] resolutionParams, string[] addInfoParams)
     {
       // A failed resolver creation returns null here; it is already traced, and nothing is written.
-      IPredefinedMessageResolver resolver = GetResolverInstance();	
-		  string AdditionalInfo = null;
+      IPredefinedMessageResolver resolver = GetResolverInstance();
+      string additionalInfo = null;
       if (resolver == null)
       {
         return;
       }
 
-		  IEvent resolved = resolver.GetResolvedEvent(originatorID, eventID);
+      IEvent resolved = resolver.GetResolvedEvent(originatorID, eventID);
       // An unknown originator/event pair is traced and dropped, and nothing is written.
       if (resolved == null)
       {
         Trace.TraceError("PreDefinedToolkit: Log creation failed due to missing resource for OriginatorID: " + originatorID + " EventID: " + eventID);
         return;
       }
-      // Null addInfoParams leaves AdditionalInfo null. An empty array still gives the bare event
+      // Null addInfoParams leaves additionalInfo null. An empty array still gives the bare event
       // ID. For event "42" with details "a","b" the result is 42, separator, a, separator, b.
       if (addInfoParams != null)
       {
-        AdditionalInfo = eventID;
+        additionalInfo = eventID;
         for (int i = 0; i < addInfoParams.Length; i++) 
         { 
-          AdditionalInfo = AdditionalInfo + IDDelimiter + addInfoParams[i]; 
+          additionalInfo = additionalInfo + IDDelimiter + addInfoParams[i]; 
         }
       }
 
       // eventID must parse as an int, or this throws FormatException after the lookup has
       // succeeded.
-      LogWriter.store(originatorID, eventID, timestamp, resolved.LogType, resolved.EventType, resolved.Severity, new LogValue(int.Parse(eventID), descriptionParams), new LogValue(int.Parse(eventID), resolutionParams), null, null, AdditionalInfo, null);
+      LogWriter.store(originatorID, eventID, timestamp, resolved.LogType, resolved.EventType, resolved.Severity, new LogValue(int.Parse(eventID), descriptionParams), new LogValue(int.Parse(eventID), resolutionParams), null, null, additionalInfo, null);
     }
   }
 }
