@@ -156,8 +156,8 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             EventLogEntryType eventType,
             System.Exception exception)
         {
-              // If exception is null, only the message is logged.
-              string errorInfo = ExceptionHelper.GetStackTraceFromException(message, exception);
+            // If exception is null, only the message is logged.
+            string errorInfo = ExceptionHelper.GetStackTraceFromException(message, exception);
             LogInformationToNamedEventLog(eventLogName, source, eventType, errorInfo);
         }
 

@@ -45,9 +45,9 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
         private static bool forceExceptionLoggingSetting = false;
 
         /// <summary>
-        /// A delegate to the patient anonymization TestLogPatientInfo() method that is invoked when security review or audit events need to be disabled
+        /// A delegate to the patient anonymization LogPatientInfo property getter that is invoked when security review or audit events need to be disabled
         /// </summary>
-        private static Func<bool> logPatientInfoPropertyInfo = null;
+        private static Func<bool> logPatientInfoGetter = null;
 
         /// <summary>
         /// Gets a value indicating whether information provided is including symbol information.
@@ -319,18 +319,18 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
                 // they are to be printed. To access it however, we have to iterate through
                 // the exceptions from the bottom up. For ease of use, we first convert
                 // the Exception list to an array once.
-                int large = CollectStackTracesFromException(exception, out exceptions,out stackTraces);
+                int capacity = CollectStackTracesFromException(exception, out exceptions,out stackTraces);
                 // Example: two chained exceptions with 5 frames each and symbols on: 2*5*128*2 +
                 // 2*128 = 2816 characters reserved.
-                large += (exceptions.Length * DescriptionLength);
-                large += string.IsNullOrEmpty(additionalInfo) ? 0 : additionalInfo.Length;
+                capacity += (exceptions.Length * DescriptionLength);
+                capacity += string.IsNullOrEmpty(additionalInfo) ? 0 : additionalInfo.Length;
                 if (sb == null)
                 {
-                    sb = new StringBuilder(large);
+                    sb = new StringBuilder(capacity);
                 }
                 else
                 {
-                    sb.EnsureCapacity(sb.Length + large);
+                    sb.EnsureCapacity(sb.Length + capacity);
                 }
 
                 if (!string.IsNullOrEmpty(additionalInfo))
@@ -423,24 +423,24 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             }
             else
             {
-                int large = 0;
+                int capacity = 0;
                 Exception inner = exception;
                 while (inner != null)
                 {
                     inner = inner.InnerException;
                     // One DescriptionLength is added per exception in the chain. Example: outer
                     // plus two inners reserves 3*128 = 384.
-                    large += DescriptionLength;
+                    capacity += DescriptionLength;
                 }
 
-                large += string.IsNullOrEmpty(additionalInfo) ? 0 : additionalInfo.Length;
+                capacity += string.IsNullOrEmpty(additionalInfo) ? 0 : additionalInfo.Length;
                 if (sb == null)
                 {
-                    sb = new StringBuilder(large);
+                    sb = new StringBuilder(capacity);
                 }
                 else
                 {
-                    sb.EnsureCapacity(sb.Length + large);
+                    sb.EnsureCapacity(sb.Length + capacity);
                 }
 
                 if (!string.IsNullOrEmpty(additionalInfo))
@@ -573,30 +573,30 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             string suspendFailedMessage = null;
             // The capacity is only an estimate. A failed capture reserves room for the failure
             // message instead of frames.
-            int large = string.IsNullOrEmpty(additionalInfo) ? 0 : additionalInfo.Length;
+            int capacity = string.IsNullOrEmpty(additionalInfo) ? 0 : additionalInfo.Length;
             try
             {
                 if (null != thread)
                 {
                     // Only ThreadStateException is caught. Other failures while suspending another
                     // thread go to the caller.
-                    large += CollectStackTraceFromThread(thread, out stackTrace);
+                    capacity += CollectStackTraceFromThread(thread, out stackTrace);
                 }
             }
             catch (ThreadStateException e)
             {
-                large += SuspendOrResumeFailedMessage.Length;
+                capacity += SuspendOrResumeFailedMessage.Length;
                 // The failure text is kept so the output can explain why the stack is missing.
                 suspendFailedMessage = e.Message;
             }
 
             if (sb == null)
             {
-                sb = new StringBuilder(large);
+                sb = new StringBuilder(capacity);
             }
             else
             {
-                sb.EnsureCapacity(sb.Length + large);
+                sb.EnsureCapacity(sb.Length + capacity);
             }
 
             if (!string.IsNullOrEmpty(additionalInfo))
@@ -711,15 +711,15 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
         public static void StackTraceToText(ref StringBuilder sb, string additionalInfo, Thread thread, StackTrace stack)
         {
             // The thread must not be null here; its name and ID are read without a check.
-            int large = string.IsNullOrEmpty(additionalInfo) ? 0 : additionalInfo.Length;
-            large += ComputeLengthStackTraceInfo(stack);
+            int capacity = string.IsNullOrEmpty(additionalInfo) ? 0 : additionalInfo.Length;
+            capacity += ComputeLengthStackTraceInfo(stack);
             if (sb == null)
             {
-                sb = new StringBuilder(large);
+                sb = new StringBuilder(capacity);
             }
             else
             {
-                sb.EnsureCapacity(sb.Length + large);
+                sb.EnsureCapacity(sb.Length + capacity);
             }
 
             if (!string.IsNullOrEmpty(additionalInfo))
@@ -750,8 +750,8 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             {
                 // This is reached only from callers that pass null; the public paths always create
                 // the builder first.
-                int large = ComputeLengthStackTraceInfo(st);
-                sb = new StringBuilder(large);
+                int capacity = ComputeLengthStackTraceInfo(st);
+                sb = new StringBuilder(capacity);
             }
 
             if (sb.Length > 0 && sb[sb.Length - 1] != '\n')
@@ -851,7 +851,7 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
         /// trace info.</returns>
         private static int CollectStackTracesFromException(Exception exception, out Exception[] exceptions, out StackTrace[] stackTraces)
         {
-            int large = 0;
+            int capacity = 0;
             int cnt = 0;
             // The first pass only counts the chain, so both arrays can be sized exactly.
             for (Exception tmp = exception; null != tmp; tmp = tmp.InnerException)
@@ -871,14 +871,14 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
                 {
                     // Skipping 0 frames keeps every frame recorded from the point of throw.
                     stackTraces[i] = new StackTrace(exception, 0, UseSymbolInformation);
-                    large += ComputeLengthStackTraceInfo(stackTraces[i]);
+                    capacity += ComputeLengthStackTraceInfo(stackTraces[i]);
                 }
 
                 ++i;
                 exception = exception.InnerException;
             }
 
-            return large;
+            return capacity;
         }
 
         /// <summary>
@@ -894,7 +894,7 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static int CollectStackTraceFromThread(Thread thread, out StackTrace stackTrace)
         {
-            int large = 0;
+            int capacity = 0;
             // The current thread cannot suspend itself, so its stack is taken directly.
             bool isCurrent = thread == Thread.CurrentThread;
             if (isCurrent)
@@ -926,10 +926,10 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             if (stackTrace.FrameCount > 0)
             {
                 // A trace with no frames reports length 0, but it is still returned to the caller.
-                large = ComputeLengthStackTraceInfo(stackTrace);
+                capacity = ComputeLengthStackTraceInfo(stackTrace);
             }
 
-            return large;
+            return capacity;
         }
 
         /// <summary>
@@ -987,7 +987,7 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
             {
                 // Lookup is retried on every call while resolution keeps failing, because a null
                 // delegate is never cached.
-                if (logPatientInfoPropertyInfo == null)
+                if (logPatientInfoGetter == null)
                 {
                     Type t = null;
 
@@ -1027,11 +1027,11 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
                         MethodInfo mi = pi.GetGetMethod();
                         // The bound delegate reads the property's current value on every call, so
                         // changes to the setting take effect without reloading.
-                        logPatientInfoPropertyInfo = (Func<bool>)Delegate.CreateDelegate(typeof(Func<bool>), mi);
+                        logPatientInfoGetter = (Func<bool>)Delegate.CreateDelegate(typeof(Func<bool>), mi);
                     }
                 }
 
-                if (logPatientInfoPropertyInfo == null)
+                if (logPatientInfoGetter == null)
                 {
                     // Without the anonymization type, patient info is treated as not loggable, so
                     // matching messages are hidden.
@@ -1039,7 +1039,7 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
                 }
                 else
                 {
-                    return logPatientInfoPropertyInfo();
+                    return logPatientInfoGetter();
                 }
             }
         }
