@@ -32,18 +32,18 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
     /// </summary>
     private const long ClockFrequency = 10000000;
 
-    private const int ElapsedSeconds = 60;
+    private const int MaxClockJumpSeconds = 60;
     private static Stopwatch stopWatch;
-    private static long synchronizeFrequency;
+    private static long synchronizePeriodTicks;
     private static SynchronizedDateTime synchronizeDateTime;
 
-    private static object obj = new object();
+    private static object lockObject = new object();
 
-    private static DateTime prev = DateTime.Now;
+    private static DateTime previousNow = DateTime.Now;
 
     static TimeStamp()
     {
-      lock (obj)
+      lock (lockObject)
       {
         stopWatch = Stopwatch.StartNew();
 
@@ -51,10 +51,10 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
         synchronizeDateTime = new SynchronizedDateTime(timeStamp, timeStamp, stopWatch.ElapsedTicks, Stopwatch.Frequency);
 
         // Resync period in Stopwatch ticks.
-        synchronizeFrequency = synchronizePeriodSeconds * Stopwatch.Frequency;
+        synchronizePeriodTicks = synchronizePeriodSeconds * Stopwatch.Frequency;
 
-        // Fires every 11 s so Now is queried, and prev updated, regularly even when no logs are
-        // written.
+        // Fires every 11 s so Now is queried, and previousNow updated, regularly even when no logs
+        // are written.
         Timer timer = new Timer(synchronizePeriodSeconds * 1000 + 1000);
         timer.Elapsed += new ElapsedEventHandler(QueryDateTimeElapsed);
         timer.Start();
@@ -63,14 +63,14 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
 
     private static void QueryDateTimeElapsed(object sender, ElapsedEventArgs e)
     {
-      prev = TimeStamp.Now;
+      previousNow = TimeStamp.Now;
     }
 
     public static DateTime Now
     {
       get
       {
-        lock (obj)
+        lock (lockObject)
         {
           long currentTicks = stopWatch.ElapsedTicks;
           SynchronizedDateTime localSynchronizeDateTime = synchronizeDateTime;
@@ -78,18 +78,18 @@ namespace Zentevik.EvvaVex.Public.Services.ServiceToolkit.Logging
           // Converts elapsed Stopwatch ticks to DateTime ticks with the calibrated frequency.
           DateTime currentDateTime = baseDateTime.AddTicks((currentTicks - localSynchronizeDateTime.elapsedTicks) * ClockFrequency / localSynchronizeDateTime.frequency);
 
-          if (currentTicks > localSynchronizeDateTime.elapsedTicks + synchronizeFrequency)
+          if (currentTicks > localSynchronizeDateTime.elapsedTicks + synchronizePeriodTicks)
           {
             DateTime newBaseDateTime = DateTime.Now;
             long measuredFrequency = Stopwatch.Frequency;
-            int elapsed = (int)newBaseDateTime.Subtract(prev).TotalSeconds;
-            // A jump of more than 60 s from prev is treated as a system clock change: the clock
-            // restarts at system time instead of recalibrating.
-            if ((elapsed < -ElapsedSeconds) || (elapsed > ElapsedSeconds))
+            int elapsed = (int)newBaseDateTime.Subtract(previousNow).TotalSeconds;
+            // A jump of more than 60 s from previousNow is treated as a system clock change: the
+            // clock restarts at system time instead of recalibrating.
+            if ((elapsed < -MaxClockJumpSeconds) || (elapsed > MaxClockJumpSeconds))
             {
               stopWatch = Stopwatch.StartNew();
               currentTicks = stopWatch.ElapsedTicks;
-              prev = currentDateTime = newBaseDateTime;
+              previousNow = currentDateTime = newBaseDateTime;
             }
             else
             {
